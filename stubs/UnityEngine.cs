@@ -115,9 +115,9 @@ public struct Vector2
 
 public struct Vector3
 {
-    public float x, y, z;
+    public float x, y;
 
-    public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3 { x = a.x - b.x, y = a.y - b.y, z = a.z - b.z };
+    public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3 { x = a.x - b.x, y = a.y - b.y };
 }
 
 public struct Quaternion

@@ -49,7 +49,7 @@ public class Ball : MonoBehaviour
 
     public void launchOnClick()
     {
-        if (Input.GetMouseButtonDown(0))
+        if (!isLaunched && Input.GetMouseButtonDown(0))
         {
             isLaunched = true;
             
