@@ -17,7 +17,7 @@ public class Paddle : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float mouse_x = ((Input.mousePosition.x / (Screen.width)) * UNITY_UNITS);
+        float mouse_x = Input.mousePosition.x / Screen.width * UNITY_UNITS;
 
         Vector2 paddlePos = new Vector2(mouse_x, transform.position.y);
         paddlePos.x = Mathf.Clamp(mouse_x, minX, maxX);
